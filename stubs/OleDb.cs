@@ -49,13 +49,14 @@ namespace System.Data.OleDb
 		}
 	}
 
-	// Jet compares text ignoring case in the machine's language; the schema's NOCASE columns use this.
+	// Jet compares text ignoring case in the machine's language (ı/I and i/İ in Turkish too); the
+	// schema's NOCASE columns use this.
 	[SqliteFunction(Name = "NOCASE", FuncType = FunctionType.Collation)]
 	internal class JetTextCompare : SqliteFunction
 	{
 		public override int Compare(string param1, string param2)
 		{
-			return string.Compare(param1, param2, CultureInfo.CurrentCulture, CompareOptions.IgnoreCase);
+			return string.CompareOrdinal(param1.ToUpper(CultureInfo.CurrentCulture), param2.ToUpper(CultureInfo.CurrentCulture));
 		}
 	}
 
