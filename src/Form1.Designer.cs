@@ -323,12 +323,14 @@ namespace FitnessUyeTakip
             // 
             // g6
             // 
+            this.g6.AllowUserToAddRows = false;
             this.g6.BackgroundColor = Color.Bisque;
             this.g6.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.g6.ContextMenuStrip = this.cms2;
             this.g6.Cursor = Cursors.Arrow;
             this.g6.Location = new Point(9, 162);
             this.g6.Name = "g6";
+            this.g6.ReadOnly = true;
             this.g6.RowHeadersVisible = false;
             this.g6.RowHeadersWidth = 40;
             this.g6.Size = new Size(305, 118);
@@ -425,6 +427,7 @@ namespace FitnessUyeTakip
             // 
             // date4
             // 
+            this.date4.CustomFormat = global::System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
             this.date4.Format = DateTimePickerFormat.Custom;
             this.date4.Location = new Point(102, 24);
             this.date4.Name = "date4";
@@ -520,12 +523,14 @@ namespace FitnessUyeTakip
             // 
             // g5
             // 
+            this.g5.AllowUserToAddRows = false;
             this.g5.BackgroundColor = Color.Bisque;
             this.g5.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.g5.ContextMenuStrip = this.cms1;
             this.g5.Cursor = Cursors.Arrow;
             this.g5.Location = new Point(9, 162);
             this.g5.Name = "g5";
+            this.g5.ReadOnly = true;
             this.g5.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.Sunken;
             this.g5.RowHeadersVisible = false;
             this.g5.RowHeadersWidth = 40;
@@ -594,6 +599,7 @@ namespace FitnessUyeTakip
             // 
             // date2
             // 
+            this.date2.CustomFormat = global::System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
             this.date2.Format = DateTimePickerFormat.Custom;
             this.date2.Location = new Point(75, 69);
             this.date2.Name = "date2";
@@ -602,6 +608,7 @@ namespace FitnessUyeTakip
             // 
             // date3
             // 
+            this.date3.CustomFormat = global::System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
             this.date3.Format = DateTimePickerFormat.Custom;
             this.date3.Location = new Point(198, 69);
             this.date3.Name = "date3";
@@ -929,11 +936,13 @@ namespace FitnessUyeTakip
             // 
             // g3
             // 
+            this.g3.AllowUserToAddRows = false;
             this.g3.BackgroundColor = Color.Bisque;
             this.g3.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.g3.Cursor = Cursors.Arrow;
             this.g3.Location = new Point(291, 35);
             this.g3.Name = "g3";
+            this.g3.ReadOnly = true;
             this.g3.RowHeadersVisible = false;
             this.g3.RowHeadersWidth = 40;
             this.g3.Size = new Size(806, 212);
@@ -2190,6 +2199,8 @@ namespace FitnessUyeTakip
 
             this.k1.Close();
             this.baglanti.Close();
+            // TOPLAM: the grid's last row holds the totals; Mono's DataGridView shows no value in its new row.
+            bransuyelik_table.Rows.Add(null, null, null, null, null, 0);
             this.g5.Columns.Clear();
             this.g5.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.g5.DataSource = bransuyelik_table;
@@ -2259,6 +2270,8 @@ namespace FitnessUyeTakip
 
             this.k1.Close();
             this.baglanti.Close();
+            // TOPLAM: the grid's last row holds the totals; Mono's DataGridView shows no value in its new row.
+            odemeler_table.Rows.Add(null, null, null, 0);
             this.g6.Columns.Clear();
             this.g6.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.g6.DataSource = odemeler_table;
@@ -2495,6 +2508,8 @@ namespace FitnessUyeTakip
 
             this.k1.Close();
             this.baglanti.Close();
+            // TOPLAM: the grid's last row holds the totals; Mono's DataGridView shows no value in its new row.
+            hesapGenel.Rows.Add(null, 0, 0, 0);
             this.g3.Columns.Clear();
             this.g3.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.g3.DataSource = hesapGenel;
