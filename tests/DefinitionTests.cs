@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using FitnessUyeTakip.My;
 using Xunit;
 
 namespace FitnessUyeTakip.Tests
@@ -72,13 +71,9 @@ namespace FitnessUyeTakip.Tests
 			}
 			form.Close();
 
-			login_form login = MyProject.Forms.login_form;
-			login.Show();
-			login.TextBox1.Text = "admin";
-			login.TextBox2.Text = "yeni123";
-			login.Button1.PerformClick();
-			Assert.True(MyProject.Forms.Form1.Visible);
-			MyProject.Forms.Form1.Close();
+			Form1 next = Session.LogIn("yeni123");
+			Assert.True(next.Visible);
+			next.Close();
 		}
 
 		[Fact]

@@ -15,10 +15,15 @@ namespace FitnessUyeTakip.Tests
 		internal static Form1 LogIn()
 		{
 			Database.Fresh();
+			return LogIn("admin");
+		}
+
+		internal static Form1 LogIn(string password)
+		{
 			login_form login = MyProject.Forms.login_form;
 			login.Show();
 			login.TextBox1.Text = "admin";
-			login.TextBox2.Text = "admin";
+			login.TextBox2.Text = password;
 			login.Button1.PerformClick();
 			return MyProject.Forms.Form1;
 		}
