@@ -163,12 +163,28 @@ namespace System.Data.OleDb
 
 		public OleDbCommand SelectCommand { get; }
 
+		// As a data adapter does, Fill opens a closed connection and closes it again.
 		public int Fill(DataSet dataSet, string srcTable)
 		{
-			using (SqliteCommand command = SelectCommand.ToSqlite())
-			using (SqliteDataAdapter adapter = new SqliteDataAdapter(command))
+			bool closed = SelectCommand.Connection.State == ConnectionState.Closed;
+			if (closed)
 			{
-				return adapter.Fill(dataSet, srcTable);
+				SelectCommand.Connection.Open();
+			}
+			try
+			{
+				using (SqliteCommand command = SelectCommand.ToSqlite())
+				using (SqliteDataAdapter adapter = new SqliteDataAdapter(command))
+				{
+					return adapter.Fill(dataSet, srcTable);
+				}
+			}
+			finally
+			{
+				if (closed)
+				{
+					SelectCommand.Connection.Close();
+				}
 			}
 		}
 
