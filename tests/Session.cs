@@ -80,7 +80,8 @@ namespace FitnessUyeTakip.Tests
 	}
 
 	// Answers the next modal dialog that the program opens as a person does: given an input, the next input
-	// box, where it types the input; else the next message or confirm box. Then it clicks the button.
+	// box or file dialog, where it types the input into the field; else the next message or confirm box.
+	// Then it clicks the button.
 	internal sealed class Dialog : System.IDisposable
 	{
 		private readonly Timer timer = new Timer { Interval = 20 };
@@ -93,7 +94,7 @@ namespace FitnessUyeTakip.Tests
 		{
 			timer.Tick += (sender, e) =>
 			{
-				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal && form.Controls.OfType<TextBox>().Any() == (input != null));
+				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal && (Field(form) != null) == (input != null));
 				if (dialog == null)
 				{
 					return;
@@ -103,12 +104,18 @@ namespace FitnessUyeTakip.Tests
 				Message = (string)dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog);
 				if (input != null)
 				{
-					dialog.Controls.OfType<TextBox>().Single().Text = input;
+					Field(dialog).Text = input;
 				}
 				Answered = true;
 				dialog.Controls.OfType<Button>().Single(control => control.Text == button).PerformClick();
 			};
 			timer.Start();
+		}
+
+		// The input box's text box, or the file dialog's file name box.
+		private static Control Field(Form dialog)
+		{
+			return dialog.Controls.Cast<Control>().SingleOrDefault(control => control is TextBox || (control as ComboBox)?.DropDownStyle == ComboBoxStyle.DropDown);
 		}
 
 		public void Dispose()
