@@ -1763,8 +1763,8 @@ namespace FitnessUyeTakip
             DataSet DataSet = new DataSet();
             OleDbDataAdapter.Fill(DataSet, "table");
             this.g3.Columns.Clear();
-            this.g3.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.g3.DataSource = DataSet.Tables[0];
+            this.g3.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.g3.Columns[0].Visible = false;
         }
 
@@ -2202,8 +2202,8 @@ namespace FitnessUyeTakip
             // TOPLAM: the grid's last row holds the totals; Mono's DataGridView shows no value in its new row.
             bransuyelik_table.Rows.Add(null, null, null, null, null, 0);
             this.g5.Columns.Clear();
-            this.g5.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.g5.DataSource = bransuyelik_table;
+            this.g5.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.g5.Columns[0].Visible = false;
             this.alttoplam = 0;
             foreach (DataRow row in bransuyelik_table.Rows)
@@ -2273,8 +2273,8 @@ namespace FitnessUyeTakip
             // TOPLAM: the grid's last row holds the totals; Mono's DataGridView shows no value in its new row.
             odemeler_table.Rows.Add(null, null, null, 0);
             this.g6.Columns.Clear();
-            this.g6.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.g6.DataSource = odemeler_table;
+            this.g6.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.g6.Columns[0].Visible = false;
             this.alttoplam = 0;
             foreach (DataRow row in odemeler_table.Rows)
@@ -2511,8 +2511,8 @@ namespace FitnessUyeTakip
             // TOPLAM: the grid's last row holds the totals; Mono's DataGridView shows no value in its new row.
             hesapGenel.Rows.Add(null, 0, 0, 0);
             this.g3.Columns.Clear();
-            this.g3.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.g3.DataSource = hesapGenel;
+            this.g3.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.alttoplam = 0;
             foreach (DataRow row in hesapGenel.Rows)
                 this.alttoplam = Conversions.ToInteger(this.alttoplam + Conversions.ToDouble(row[1]));
