@@ -1322,7 +1322,9 @@ namespace FitnessUyeTakip
                 this.baglanti.Close();
                 this.bransuyelikleriGriddeGoster();
                 this.cb10.Text = "";
+                this.cb10.SelectedIndex = -1;
                 this.cb11.Text = "";
+                this.cb11.SelectedIndex = -1;
                 this.TextBox6.Text = "";
             }
         }
@@ -2113,7 +2115,9 @@ namespace FitnessUyeTakip
                 this.baglanti.Close();
                 this.bransuyelikleriGriddeGoster();
                 this.cb10.Text = "";
+                this.cb10.SelectedIndex = -1;
                 this.cb11.Text = "";
+                this.cb11.SelectedIndex = -1;
                 this.TextBox6.Text = "";
             }
         }
@@ -2154,6 +2158,7 @@ namespace FitnessUyeTakip
                 this.baglanti.Close();
                 this.odemeleriGriddeGoster();
                 this.cb12.Text = "";
+                this.cb12.SelectedIndex = -1;
                 this.TextBox4.Text = "";
             }
         }
@@ -2382,6 +2387,7 @@ namespace FitnessUyeTakip
                 this.baglanti.Close();
                 this.odemeleriGriddeGoster();
                 this.cb12.Text = "";
+                this.cb12.SelectedIndex = -1;
                 this.TextBox4.Text = "";
             }
         }
