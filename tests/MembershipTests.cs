@@ -64,8 +64,8 @@ namespace FitnessUyeTakip.Tests
 			Assert.Equal(new[] { "Pilates", "Zeynep Kaya", "500" }, new[] { form.cb10.Text, form.cb11.Text, form.TextBox6.Text });
 			Assert.Equal(new DateTime(2027, 6, 1), form.date3.Value);
 
-			form.cb10.Text = "Fitness";
-			form.cb11.Text = "Ali Veli";
+			form.cb10.Choose("Fitness");
+			form.cb11.Choose("Ali Veli");
 			form.date3.Value = new DateTime(2027, 12, 1);
 			form.TextBox6.Text = "450";
 			form.Button3.PerformClick();
@@ -98,6 +98,27 @@ namespace FitnessUyeTakip.Tests
 			Assert.Equal(2, form.g5.Rows.Count);
 			Assert.Equal("Fitness", form.g5.Rows[0].Cells[1].Value);
 			Assert.Equal("300", form.g5.Rows[1].Cells[5].Value);
+		}
+
+		// After an add or an update the boxes are empty, and picking the same item again fills them.
+		[Fact]
+		public void TheSameBranchTrainerAndPaymentTypeCanBePickedAgainAfterAnAddOrUpdate()
+		{
+			form.Pick("Ayşe Öztürk");
+			form.AddMembership("Pilates", "Zeynep Kaya", "500");
+			form.AddMembership("Pilates", "Zeynep Kaya", "300");
+			form.g5.DoubleClickRow(0);
+			form.Button3.PerformClick();
+			form.AddMembership("Pilates", "Zeynep Kaya", "200");
+			form.AddPayment("Nakit", "200");
+			form.AddPayment("Nakit", "100");
+			form.g6.DoubleClickRow(0);
+			form.Button29.PerformClick();
+			form.AddPayment("Nakit", "50");
+
+			Assert.Equal("Kaydedildi...", form.sl1.Text);
+			Assert.Equal("1000", form.g5.Rows[3].Cells[5].Value);
+			Assert.Equal("350", form.g6.Rows[3].Cells[3].Value);
 		}
 	}
 }

@@ -58,7 +58,7 @@ namespace FitnessUyeTakip.Tests
 			Assert.True(form.Button29.Enabled);
 			Assert.Equal(new[] { "Nakit", "200" }, new[] { form.cb12.Text, form.TextBox4.Text });
 
-			form.cb12.Text = "Kredi Kartı";
+			form.cb12.Choose("Kredi Kartı");
 			form.TextBox4.Text = "250";
 			form.Button29.PerformClick();
 

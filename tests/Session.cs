@@ -37,7 +37,7 @@ namespace FitnessUyeTakip.Tests
 
 		internal static void Pick(this Form1 form, string name)
 		{
-			form.cb2.SelectedIndex = form.cb2.Items.IndexOf(name);
+			form.cb2.Choose(name);
 		}
 
 		// On the TANIM ve RAPORLAR tab, then back on İŞLEMLER.
@@ -51,17 +51,23 @@ namespace FitnessUyeTakip.Tests
 			form.TabControl1.SelectedTab = form.TabPage1;
 		}
 
+		// Picks the item from the list, as the mouse does; "" picks none.
+		internal static void Choose(this ComboBox box, string item)
+		{
+			box.SelectedIndex = box.Items.IndexOf(item);
+		}
+
 		internal static void AddMembership(this Form1 form, string branch, string trainer, string fee)
 		{
-			form.cb10.Text = branch;
-			form.cb11.Text = trainer;
+			form.cb10.Choose(branch);
+			form.cb11.Choose(trainer);
 			form.TextBox6.Text = fee;
 			form.Button27.PerformClick();
 		}
 
 		internal static void AddPayment(this Form1 form, string type, string amount)
 		{
-			form.cb12.Text = type;
+			form.cb12.Choose(type);
 			form.TextBox4.Text = amount;
 			form.Button30.PerformClick();
 		}
