@@ -2803,6 +2803,7 @@ namespace FitnessUyeTakip
                 {
                     try
                     {
+                        this.musteriid = this.musteri_getir(this.cb2.Text);
                         // ÖDEMELERİ SİL
                         this.baglan();
                         this.s1.Connection = this.baglanti;

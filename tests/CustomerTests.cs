@@ -125,6 +125,15 @@ namespace FitnessUyeTakip.Tests
 			Assert.Equal(new object[] { "Mehmet Yılmaz" }, form.cb2.Items.Cast<object>());
 			Assert.Equal(0L, Database.Scalar("SELECT COUNT(*) FROM uyelikler"));
 			Assert.Equal(0L, Database.Scalar("SELECT COUNT(*) FROM odemeler"));
+
+			// A name typed over the picked one: the customer picked before stays.
+			form.Pick("Mehmet Yılmaz");
+			form.cb2.Text = "Ayşe Öztürk";
+			using (new Dialog("OK"))
+			{
+				form.Button10.PerformClick();
+			}
+			Assert.Equal(new object[] { "Mehmet Yılmaz" }, form.cb2.Items.Cast<object>());
 		}
 	}
 }
