@@ -1841,6 +1841,8 @@ namespace FitnessUyeTakip
                 dialogResult = this.sd1.ShowDialog();
                 if (dialogResult == global::System.Windows.Forms.DialogResult.Cancel)
                 {
+                    xlWorkBook.Close(false, Missing.Value, Missing.Value);
+                    xlApp.Quit();
                     this.sl1.Text = "İptal edildi!";
                     return;
                 }
@@ -1935,6 +1937,8 @@ namespace FitnessUyeTakip
                 dialogResult = this.sd1.ShowDialog();
                 if (dialogResult == global::System.Windows.Forms.DialogResult.Cancel)
                 {
+                    excelWorkBook.Close(false, Missing.Value, Missing.Value);
+                    excelApp.Quit();
                     this.sl1.Text = "İptal edildi!";
                     return;
                 }
@@ -1977,6 +1981,8 @@ namespace FitnessUyeTakip
             resp = req.GetResponse();
             sr = new System.IO.StreamReader(resp.GetResponseStream());
             Result = sr.ReadToEnd();
+            sr.Close();
+            resp.Close();
             return Result.ToString();
         }
 
@@ -2633,7 +2639,11 @@ namespace FitnessUyeTakip
                 this.sd1.Filter = "Test-Dosyaları(*.xls)|*.xls";
                 dialogResult = this.sd1.ShowDialog();
                 if (dialogResult == global::System.Windows.Forms.DialogResult.Cancel)
+                {
+                    excelWorkBook.Close(false, Missing.Value, Missing.Value);
+                    excelApp.Quit();
                     this.sl1.Text = "İptal edildi!";
+                }
                 else if (Operators.CompareString(this.sd1.FileName, null, false) == 0)
                     this.sl1.Text = "Liste kaydedilmedi...";
                 else
@@ -2718,7 +2728,11 @@ namespace FitnessUyeTakip
                 this.sd1.Filter = "Test-Dosyaları(*.xls)|*.xls";
                 dialogResult = this.sd1.ShowDialog();
                 if (dialogResult == global::System.Windows.Forms.DialogResult.Cancel)
+                {
+                    excelWorkBook.Close(false, Missing.Value, Missing.Value);
+                    excelApp.Quit();
                     this.sl1.Text = "İptal edildi!";
+                }
                 else if (Operators.CompareString(this.sd1.FileName, null, false) == 0)
                     this.sl1.Text = "Liste kaydedilmedi...";
                 else
