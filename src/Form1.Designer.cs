@@ -2319,6 +2319,7 @@ namespace FitnessUyeTakip
                     }
                     catch (Exception ex)
                     {
+                        this.sl1.Text = ex.Message;
                     }
                 }
                 else
@@ -2423,6 +2424,7 @@ namespace FitnessUyeTakip
                     }
                     catch (Exception ex)
                     {
+                        this.sl1.Text = ex.Message;
                     }
                 }
                 else
@@ -2851,6 +2853,8 @@ namespace FitnessUyeTakip
                     }
                     catch (Exception ex)
                     {
+                        this.baglanti.Close();
+                        this.sl1.Text = ex.Message;
                     }
                     if (this.musteriSayi() <= kayitLimit)
                         this.Button1.Enabled = true;
