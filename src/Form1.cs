@@ -1,4 +1,3 @@
-#pragma warning disable CS0108
 namespace FitnessUyeTakip
 {
     using global::System;
@@ -1251,7 +1250,7 @@ namespace FitnessUyeTakip
             OleDbDataAdapter.SelectCommand.Parameters.Add("@tarih", DateAndTime.Now.Date.ToString());
             DataSet = new DataSet();
             OleDbDataAdapter.Fill(DataSet, "table");
-            sonuc = Conversions.ToInteger(DataSet.Tables[0].Rows.Count.ToString());
+            sonuc = DataSet.Tables[0].Rows.Count;
             this.baglanti.Close();
         }
 
@@ -1313,8 +1312,8 @@ namespace FitnessUyeTakip
                 this.s1.CommandText = "UPDATE uyelikler SET bransuyelik=@bransuyelik, egitmen=@egitmen, uyelik_baslangic=@uyelik_baslangic, uyelik_bitis=@uyelik_bitis, ucret=@ucret WHERE id=@id";
                 this.s1.Parameters.Add("@bransuyelik", this.bransuyelik_getir(this.cb10.Text));
                 this.s1.Parameters.Add("@egitmen", this.egitmen_getir(this.cb11.Text));
-                this.s1.Parameters.Add("@uyelik_baslangic", Conversions.ToDate(this.date2.Value.Date));
-                this.s1.Parameters.Add("@uyelik_bitis", Conversions.ToDate(this.date3.Value.Date));
+                this.s1.Parameters.Add("@uyelik_baslangic", this.date2.Value.Date);
+                this.s1.Parameters.Add("@uyelik_bitis", this.date3.Value.Date);
                 this.s1.Parameters.Add("@ucret", this.TextBox6.Text);
                 this.s1.Parameters.Add("@id", this.sec_uyelik_id);
                 this.s1.ExecuteNonQuery();
@@ -2113,8 +2112,8 @@ namespace FitnessUyeTakip
                 this.s1.Parameters.Add("@mid", this.musteri_getir(this.cb2.Text));
                 this.s1.Parameters.Add("@bransuyelik", this.bransuyelik_getir(this.cb10.Text));
                 this.s1.Parameters.Add("@egitmen", this.egitmen_getir(this.cb11.Text));
-                this.s1.Parameters.Add("@uyelik_baslangic", Conversions.ToDate(this.date2.Value.Date));
-                this.s1.Parameters.Add("@uyelik_bitis", Conversions.ToDate(this.date3.Value.Date));
+                this.s1.Parameters.Add("@uyelik_baslangic", this.date2.Value.Date);
+                this.s1.Parameters.Add("@uyelik_bitis", this.date3.Value.Date);
                 this.s1.Parameters.Add("@ucret", this.TextBox6.Text);
                 this.s1.ExecuteNonQuery();
                 this.sl1.Text = "Kaydedildi...";
@@ -2155,7 +2154,7 @@ namespace FitnessUyeTakip
                 // odemesekli INTEGER, odenen INTEGER
                 this.s1.CommandText = "INSERT INTO odemeler (islemtarih, odemetarih, mid, odemesekli, odenen) VALUES (@islemtarih, @odemetarih, @mid, @odemesekli, @odenen)";
                 this.s1.Parameters.Add("@islemtarih", DateAndTime.Now.ToString());
-                this.s1.Parameters.Add("@odemetarih", Conversions.ToDate(this.date4.Value.Date));
+                this.s1.Parameters.Add("@odemetarih", this.date4.Value.Date);
                 this.s1.Parameters.Add("@mid", this.musteri_getir(this.cb2.Text));
                 this.s1.Parameters.Add("@odemesekli", sekil);
                 this.s1.Parameters.Add("@odenen", this.TextBox4.Text);
@@ -2385,7 +2384,7 @@ namespace FitnessUyeTakip
                 // odemetarih DATETIME, mid INTEGER, 
                 // odemesekli INTEGER, odenen INTEGER
                 this.s1.CommandText = "UPDATE odemeler SET odemetarih=@odemetarih, odemesekli=@odemesekli, odenen=@odenen WHERE id=@id";
-                this.s1.Parameters.Add("@odemetarih", Conversions.ToDate(this.date4.Value.Date));
+                this.s1.Parameters.Add("@odemetarih", this.date4.Value.Date);
                 this.s1.Parameters.Add("@odemesekli", sekil);
                 this.s1.Parameters.Add("@odenen", this.TextBox4.Text);
                 this.s1.Parameters.Add("@id", this.sec_odeme_id);
@@ -2462,13 +2461,13 @@ namespace FitnessUyeTakip
             this.s1.CommandText = "SELECT SUM(ucret) FROM uyelikler WHERE mid=@id";
             this.s1.Parameters.Add("@id", this.musteri_getir(this.cb2.Text));
             int uyelikUcreti = default, odemeTutari = default;
-            if (!Information.IsDBNull(RuntimeHelpers.GetObjectValue(this.s1.ExecuteScalar())))
+            if (!Information.IsDBNull(this.s1.ExecuteScalar()))
                 uyelikUcreti = Conversions.ToInteger(this.s1.ExecuteScalar());
             this.s3.Connection = this.baglanti;
             this.s3.Parameters.Clear();
             this.s3.CommandText = "SELECT SUM(odenen) FROM odemeler WHERE mid=@id";
             this.s3.Parameters.Add("@id", this.musteri_getir(this.cb2.Text));
-            if (!Information.IsDBNull(RuntimeHelpers.GetObjectValue(this.s3.ExecuteScalar())))
+            if (!Information.IsDBNull(this.s3.ExecuteScalar()))
                 odemeTutari = Conversions.ToInteger(this.s3.ExecuteScalar());
             int borc = checked(uyelikUcreti - odemeTutari);
             if (borc > 0)
