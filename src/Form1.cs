@@ -1362,7 +1362,7 @@ namespace FitnessUyeTakip
 
         private void cb3_KeyDown(object sender, global::System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 this.baglan();
                 this.s1.Connection = this.baglanti;
@@ -1432,7 +1432,7 @@ namespace FitnessUyeTakip
 
         private void cb4_KeyDown(object sender, global::System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 this.baglan();
                 this.s1.Connection = this.baglanti;
@@ -1578,7 +1578,7 @@ namespace FitnessUyeTakip
 
         private void cb5_KeyDown(object sender, global::System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 this.baglan();
                 this.s1.Connection = this.baglanti;
@@ -1987,53 +1987,53 @@ namespace FitnessUyeTakip
 
         private void TextBox7_KeyDown(object sender, global::System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
             }
         }
 
         private void cb6_KeyDown(object sender, global::System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
             }
         }
 
         private void TextBox2_KeyDown(object sender, global::System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
                 this.TextBox3.Focus();
         }
 
         private void TextBox3_KeyDown(object sender, global::System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
             }
         }
 
         private void TextBox4_KeyDown(object sender, global::System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
                 this.TextBox1.Focus();
         }
 
         private void TextBox1_KeyDown(object sender, global::System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
                 this.Button1.Focus();
         }
 
         private void TextBox10_KeyDown(object sender, global::System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
             }
         }
 
         private void TextBox6_KeyDown(object sender, global::System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
                 this.Button6.Focus();
         }
 
