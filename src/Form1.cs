@@ -1549,7 +1549,6 @@ namespace FitnessUyeTakip
         private void Button2_Click(object sender, EventArgs e)
         {
             this.sl1.Text = "";
-            this.sl1.Text = "";
             if (Operators.CompareString(this.cb2.Text, "", false) == 0)
                 this.sl1.Text = "Lütfen müşteri ismi giriniz!";
             else if (Operators.CompareString(this.TextBox3.Text, "", false) != 0 & !this.mail_dogrula(this.TextBox3.Text))
@@ -1672,7 +1671,6 @@ namespace FitnessUyeTakip
             this.s1.CommandText = "SELECT tarih,mid,hizmet,urun_renk,fiyat,aciklama FROM islemler WHERE tarih=@tarih";
             this.s1.Parameters.Add("@tarih", DateAndTime.Now.Date.ToString());
             this.k1 = this.s1.ExecuteReader();
-            int num = 0;
             while (this.k1.Read())
             {
                 DataRow row;
@@ -1684,7 +1682,6 @@ namespace FitnessUyeTakip
                 row["fiyat"] = this.k1["fiyat"];
                 row["aciklama"] = this.k1["aciklama"];
                 dt.Rows.Add(row);
-                num = checked(num + 1);
             }
 
             this.k1.Close();
@@ -1795,8 +1792,6 @@ namespace FitnessUyeTakip
         {
             OleDbDataAdapter OleDbDataAdapter;
             DataSet DataSet;
-            var length = 0;
-            var num4 = 0;
             object missing;
             System.Windows.Forms.DialogResult dialogResult;
             // 
@@ -1817,21 +1812,10 @@ namespace FitnessUyeTakip
                 xlWorkSheet.Cells[1, 3] = "Mail";
                 xlWorkSheet.Cells[1, 4] = "Telefon";
                 xlWorkSheet.Cells[1, 5] = "Notlar";
-                num4 = 0;
-                var loopTo = checked(DataSet.Tables[0].Rows.Count - 1);
-                num4 = 0;
-                while (num4 <= loopTo)
+                for (int row = 0; row < DataSet.Tables[0].Rows.Count; row++)
                 {
-                    length = 0;
-                    var loopTo1 = checked(DataSet.Tables[0].Columns.Count - 1);
-                    length = 0;
-                    while (length <= loopTo1)
-                    {
-                        xlWorkSheet.Cells[checked(num4 + 2), checked(length + 1)] = DataSet.Tables[0].Rows[num4][length];
-                        length = checked(length + 1);
-                    }
-
-                    num4 = checked(num4 + 1);
+                    for (int column = 0; column < DataSet.Tables[0].Columns.Count; column++)
+                        xlWorkSheet.Cells[row + 2, column + 1] = DataSet.Tables[0].Rows[row][column];
                 }
 
                 this.sd1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
@@ -1913,21 +1897,10 @@ namespace FitnessUyeTakip
                 excelSheet.Cells[1, 2] = "Üyelik Ücretleri";
                 excelSheet.Cells[1, 3] = "Ödemeler";
                 excelSheet.Cells[1, 4] = "Kalan Borc";
-                num4 = 0;
-                var loopTo2 = checked(hesapGenel.Rows.Count - 1);
-                num4 = 0;
-                while (num4 <= loopTo2)
+                for (int row = 0; row < hesapGenel.Rows.Count; row++)
                 {
-                    length = 0;
-                    var loopTo3 = checked(hesapGenel.Columns.Count - 1);
-                    length = 0;
-                    while (length <= loopTo3)
-                    {
-                        excelSheet.Cells[checked(num4 + 2), checked(length + 1)] = hesapGenel.Rows[num4][length];
-                        length = checked(length + 1);
-                    }
-
-                    num4 = checked(num4 + 1);
+                    for (int column = 0; column < hesapGenel.Columns.Count; column++)
+                        excelSheet.Cells[row + 2, column + 1] = hesapGenel.Rows[row][column];
                 }
 
                 this.sd1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
@@ -2192,7 +2165,6 @@ namespace FitnessUyeTakip
             this.s1.CommandText = "SELECT id,bransuyelik, egitmen, uyelik_baslangic, uyelik_bitis, ucret FROM uyelikler WHERE mid=@mid";
             this.s1.Parameters.Add("@mid", this.musteri_getir(this.cb2.Text));
             this.k1 = this.s1.ExecuteReader();
-            int num = 0;
             while (this.k1.Read())
             {
                 DataRow row;
@@ -2204,7 +2176,6 @@ namespace FitnessUyeTakip
                 row["uyelik_bitis"] = this.k1["uyelik_bitis"];
                 row["ucret"] = this.k1["ucret"];
                 bransuyelik_table.Rows.Add(row);
-                num = checked(num + 1);
             }
 
             this.k1.Close();
@@ -2568,11 +2539,8 @@ namespace FitnessUyeTakip
         private void ExceleAktarToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DataTable musteriHesap;
-            int length = 0;
-            int num = 0;
             object missing;
             System.Windows.Forms.DialogResult dialogResult;
-            int sayac;
             if (Operators.CompareString(this.cb2.Text, "", false) == 0)
                 Interaction.MsgBox("Lütfen müşteri seçiniz.", MsgBoxStyle.OkCancel, "Müşteri seçim yapınız");
             else
@@ -2596,7 +2564,6 @@ namespace FitnessUyeTakip
                 this.s1.CommandText = "SELECT bransuyelik, egitmen, uyelik_baslangic, uyelik_bitis, ucret FROM uyelikler WHERE mid=@mid";
                 this.s1.Parameters.Add("@mid", this.musteri_getir(this.cb2.Text));
                 this.k1 = this.s1.ExecuteReader();
-                sayac = 0;
                 while (this.k1.Read())
                 {
                     DataRow satir;
@@ -2607,7 +2574,6 @@ namespace FitnessUyeTakip
                     satir["uyelik_bitis"] = this.k1["uyelik_bitis"];
                     satir["ucret"] = this.k1["ucret"];
                     musteriHesap.Rows.Add(satir);
-                    sayac = checked(sayac + 1);
                 }
 
                 this.k1.Close();
@@ -2618,21 +2584,10 @@ namespace FitnessUyeTakip
                 excelSheet.Cells[2, 3] = "uyelik_baslangic";
                 excelSheet.Cells[2, 4] = "uyelik_bitis";
                 excelSheet.Cells[2, 5] = "ucret";
-                length = 0;
-                var loopTo = checked(musteriHesap.Rows.Count - 1);
-                length = 0;
-                while (length <= loopTo)
+                for (int row = 0; row < musteriHesap.Rows.Count; row++)
                 {
-                    num = 0;
-                    var loopTo1 = checked(musteriHesap.Columns.Count - 1);
-                    num = 0;
-                    while (num <= loopTo1)
-                    {
-                        excelSheet.Cells[checked(length + 3), checked(num + 1)] = musteriHesap.Rows[length][num];
-                        num = checked(num + 1);
-                    }
-
-                    length = checked(length + 1);
+                    for (int column = 0; column < musteriHesap.Columns.Count; column++)
+                        excelSheet.Cells[row + 3, column + 1] = musteriHesap.Rows[row][column];
                 }
 
                 this.sd1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
@@ -2663,8 +2618,6 @@ namespace FitnessUyeTakip
         private void ExceleAktarToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             DataTable musteriHesap;
-            int length = 0;
-            int num = 0;
             object missing;
             System.Windows.Forms.DialogResult dialogResult;
             if (Operators.CompareString(this.cb2.Text, "", false) == 0)
@@ -2707,21 +2660,10 @@ namespace FitnessUyeTakip
                 excelSheet.Cells[2, 1] = "odemetarih";
                 excelSheet.Cells[2, 2] = "odemesekli";
                 excelSheet.Cells[2, 3] = "odenen";
-                length = 0;
-                var loopTo = checked(musteriHesap.Rows.Count - 1);
-                length = 0;
-                while (length <= loopTo)
+                for (int row = 0; row < musteriHesap.Rows.Count; row++)
                 {
-                    num = 0;
-                    var loopTo1 = checked(musteriHesap.Columns.Count - 1);
-                    num = 0;
-                    while (num <= loopTo1)
-                    {
-                        excelSheet.Cells[checked(length + 3), checked(num + 1)] = musteriHesap.Rows[length][num];
-                        num = checked(num + 1);
-                    }
-
-                    length = checked(length + 1);
+                    for (int column = 0; column < musteriHesap.Columns.Count; column++)
+                        excelSheet.Cells[row + 3, column + 1] = musteriHesap.Rows[row][column];
                 }
 
                 this.sd1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
