@@ -3,13 +3,11 @@ namespace FitnessUyeTakip
     using Microsoft.VisualBasic.CompilerServices;
     using Microsoft.VisualBasic;
     using System;
-    using System.Collections.Generic;
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
     using System.Diagnostics;
     using System.Runtime.CompilerServices;
-    using System.Threading;
     using System.Windows.Forms;
     using System.Data.OleDb;
 
@@ -40,50 +38,15 @@ namespace FitnessUyeTakip
         private OleDbDataReader k1;
         private OleDbDataReader k2;
         private OleDbDataReader k3;
-        private static List<WeakReference> __ENCList = new List<WeakReference>();
 
         public lisans()
         {
             this.Load += new EventHandler(this.lisans_Load);
-            __ENCAddToList((object) this);
             this.baglanti = new OleDbConnection();
             this.s1 = new OleDbCommand();
             this.s2 = new OleDbCommand();
             this.s3 = new OleDbCommand();
             this.InitializeComponent();
-        }
-
-        [DebuggerNonUserCode]
-        private static void __ENCAddToList(object value)
-        {
-            List<WeakReference> list;
-            Monitor.Enter(list = __ENCList);
-            try
-            {
-                if (__ENCList.Count == __ENCList.Capacity)
-                {
-                    int num = 0;
-                    int num2 = __ENCList.Count - 1;
-                    for (int i = 0; i <= num2; i++)
-                    {
-                        if (__ENCList[i].IsAlive)
-                        {
-                            if (i != num)
-                            {
-                                __ENCList[num] = __ENCList[i];
-                            }
-                            num++;
-                        }
-                    }
-                    __ENCList.RemoveRange(num, __ENCList.Count - num);
-                    __ENCList.Capacity = __ENCList.Count;
-                }
-                __ENCList.Add(new WeakReference(RuntimeHelpers.GetObjectValue(value)));
-            }
-            finally
-            {
-                Monitor.Exit(list);
-            }
         }
 
         [DebuggerNonUserCode]
@@ -122,58 +85,58 @@ namespace FitnessUyeTakip
             this.gbox1.Controls.Add(this.Button5);
             this.gbox1.Controls.Add(this.TextBox10);
             this.gbox1.Controls.Add(this.Label13);
-            this.gbox1.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0xa2);
+            this.gbox1.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 162);
             this.gbox1.ForeColor = Color.Black;
-            this.gbox1.Location = new Point(0x43, 0x74);
+            this.gbox1.Location = new Point(67, 116);
             this.gbox1.Name = "gbox1";
-            this.gbox1.Size = new Size(0xf1, 0x91);
+            this.gbox1.Size = new Size(241, 145);
             this.gbox1.TabIndex = 7;
             this.gbox1.TabStop = false;
             this.gbox1.Text = "Lisanslama";
             this.Label5.AutoSize = true;
-            this.Label5.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0xa2);
+            this.Label5.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 162);
             this.Label5.ForeColor = Color.Red;
-            this.Label5.Location = new Point(10, 0x7b);
+            this.Label5.Location = new Point(10, 123);
             this.Label5.Name = "Label5";
             this.Label5.Size = new Size(0, 13);
-            this.Label5.TabIndex = 0x11;
-            this.TextBox3.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold, GraphicsUnit.Point, 0xa2);
+            this.Label5.TabIndex = 17;
+            this.TextBox3.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold, GraphicsUnit.Point, 162);
             this.TextBox3.ForeColor = Color.Red;
-            this.TextBox3.Location = new Point(0x39, 0x34);
+            this.TextBox3.Location = new Point(57, 52);
             this.TextBox3.Name = "TextBox3";
-            this.TextBox3.Size = new Size(0x97, 0x17);
-            this.TextBox3.TabIndex = 0x10;
+            this.TextBox3.Size = new Size(151, 23);
+            this.TextBox3.TabIndex = 16;
             this.Label4.AutoSize = true;
-            this.Label4.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0xa2);
+            this.Label4.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 162);
             this.Label4.ForeColor = Color.Black;
-            this.Label4.Location = new Point(6, 0x37);
+            this.Label4.Location = new Point(6, 55);
             this.Label4.Name = "Label4";
-            this.Label4.Size = new Size(0x2b, 13);
+            this.Label4.Size = new Size(43, 13);
             this.Label4.TabIndex = 15;
             this.Label4.Text = "Lisans";
             this.Button5.ForeColor = Color.Black;
-            this.Button5.Location = new Point(0x39, 0x51);
+            this.Button5.Location = new Point(57, 81);
             this.Button5.Name = "Button5";
-            this.Button5.Size = new Size(0x97, 0x20);
+            this.Button5.Size = new Size(151, 32);
             this.Button5.TabIndex = 14;
             this.Button5.Text = "Kaydet";
             this.Button5.UseVisualStyleBackColor = true;
-            this.TextBox10.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold, GraphicsUnit.Point, 0xa2);
+            this.TextBox10.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold, GraphicsUnit.Point, 162);
             this.TextBox10.ForeColor = Color.Red;
-            this.TextBox10.Location = new Point(0x39, 0x1a);
+            this.TextBox10.Location = new Point(57, 26);
             this.TextBox10.Name = "TextBox10";
-            this.TextBox10.Size = new Size(0x97, 0x17);
+            this.TextBox10.Size = new Size(151, 23);
             this.TextBox10.TabIndex = 2;
             this.Label13.AutoSize = true;
-            this.Label13.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0xa2);
+            this.Label13.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 162);
             this.Label13.ForeColor = Color.Black;
-            this.Label13.Location = new Point(6, 0x1d);
+            this.Label13.Location = new Point(6, 29);
             this.Label13.Name = "Label13";
-            this.Label13.Size = new Size(0x35, 13);
+            this.Label13.Size = new Size(53, 13);
             this.Label13.TabIndex = 0;
             this.Label13.Text = "Seri No:";
             this.Label1.AutoSize = true;
-            this.Label1.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0xa2);
+            this.Label1.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 162);
             this.Label1.ForeColor = Color.RoyalBlue;
             this.Label1.Location = new Point(12, 9);
             this.Label1.Name = "Label1";
@@ -181,7 +144,7 @@ namespace FitnessUyeTakip
             this.Label1.TabIndex = 8;
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(0x176, 0x111);
+            this.ClientSize = new Size(374, 273);
             this.Controls.Add(this.Label1);
             this.Controls.Add(this.gbox1);
             this.Name = "lisans";
