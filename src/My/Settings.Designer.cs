@@ -3,7 +3,6 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Configuration;
-using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.ApplicationServices;
 using Microsoft.VisualBasic.CompilerServices;
@@ -18,7 +17,7 @@ namespace FitnessUyeTakip.My
 
 		private static bool addedHandler;
 
-		private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+		private static object addedHandlerLockObject = new object();
 
 		[DebuggerNonUserCode]
 		public MySettings()
@@ -31,9 +30,7 @@ namespace FitnessUyeTakip.My
 			{
 				if (!addedHandler)
 				{
-					object obj = addedHandlerLockObject;
-					ObjectFlowControl.CheckForSyncLockOnValueType(obj);
-					lock (obj)
+					lock (addedHandlerLockObject)
 					{
 						if (!addedHandler)
 						{

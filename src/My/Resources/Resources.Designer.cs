@@ -27,8 +27,7 @@ namespace FitnessUyeTakip.My.Resources
 			{
 				if (object.ReferenceEquals(resourceMan, null))
 				{
-					ResourceManager resourceManager = new ResourceManager("FitnessUyeTakip.Resources", typeof(Resources).Assembly);
-					resourceMan = resourceManager;
+					resourceMan = new ResourceManager("FitnessUyeTakip.Resources", typeof(Resources).Assembly);
 				}
 				return resourceMan;
 			}
